@@ -1,0 +1,30 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace RenleLix.NORSARIX.ModuleCheckerConsole.Reflection
+{
+    public static class ReflectionHelper
+    {
+        public static T CreateInstance<T>(Type type)
+        {
+            var obj = (T)Activator.CreateInstance(type);
+            return obj;
+        }
+
+        /// <summary>
+        /// Получить экземпляры всех классов, реализующих тип
+        /// </summary>
+        public static IEnumerable<T> GetImplementations<T>()
+        {
+            var containerType = typeof(T);
+            var instances = AppDomain.CurrentDomain
+                .GetAssemblies()
+                .SelectMany(s => s.GetTypes())
+                .Where(p => containerType.IsAssignableFrom(p)
+                            && !p.IsInterface);
+
+            return instances.Select(CreateInstance<T>);
+        }
+    }
+}

@@ -13,7 +13,7 @@ namespace RenleLix.NORSARIX.ModuleCheckerConsole.Helpers
         public static string GetReferencePath(string hintPath, string csproj)
         {
             var directory = PathHelper.GetDirectoryName(csproj);
-            var path = Path.Combine(directory, hintPath);
+            var path = Path.Combine(directory, hintPath.Replace('\\', Path.DirectorySeparatorChar));
             return Path.GetFullPath(path);
         }
     }

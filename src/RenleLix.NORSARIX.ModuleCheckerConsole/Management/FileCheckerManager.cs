@@ -13,6 +13,7 @@ namespace RenleLix.NORSARIX.ModuleCheckerConsole.Managers
 
         public bool CheckFiles(string rootDirectory)
         {
+            rootDirectory = Path.GetFullPath(rootDirectory);
             var checkers = ReflectionHelper.GetImplementations<IFileChecker>().ToList();
 
             var packagePath = Path.Combine(rootDirectory, Constants.PackageFolderName);

@@ -8,8 +8,7 @@ namespace RenleLix.NORSARIX.ModuleCheckerConsole.Reflection
     {
         public static T CreateInstance<T>(Type type)
         {
-            var obj = (T)Activator.CreateInstance(type);
-            return obj;
+            return (T)Activator.CreateInstance(type);
         }
 
         /// <summary>
@@ -18,13 +17,13 @@ namespace RenleLix.NORSARIX.ModuleCheckerConsole.Reflection
         public static IEnumerable<T> GetImplementations<T>()
         {
             var containerType = typeof(T);
-            var instances = AppDomain.CurrentDomain
+            var types = AppDomain.CurrentDomain
                 .GetAssemblies()
                 .SelectMany(s => s.GetTypes())
                 .Where(p => containerType.IsAssignableFrom(p)
                             && !p.IsInterface);
 
-            return instances.Select(CreateInstance<T>);
+            return types.Select(CreateInstance<T>);
         }
     }
 }
